@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityUtility;
 using UnityObjectInfo;
@@ -63,5 +64,28 @@ namespace AlsaVo
     public static class AlsaVoInfoLoader
     {
         public static string LoadError { get; private set; }
+
+        /// <summary>
+        /// Reads the exported game data (an AlsaVoInfo in JSON), initializes each list and registers
+        /// them all in place of the lists of an earlier load. Bad data returns false with LoadError
+        /// set and leaves the earlier lists registered.
+        /// </summary>
+        public static bool Load(string objectInfoText)
+        {
+            try
+            {
+                AlsaVoInfo info = JSON.Read<AlsaVoInfo>(objectInfoText) ?? throw new ArgumentException("No game data");
+                var lists = typeof(AlsaVoInfo).GetFields().Select(field => field.GetValue(info)).OfType<IInfoList>().ToList();
+                lists.ForEach(list => list.Init());
+                ObjectInfo.Register(lists);
+                LoadError = null;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LoadError = $"[AlsaVoInfoLoader] {ex.Message}";
+                return false;
+            }
+        }
     }
 }

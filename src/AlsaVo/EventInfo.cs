@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityObjectInfo;
 using UnityUtility;
 using Object = UnityEngine.Object;
-using Range = UnityObjectInfo.Range;
 
 namespace AlsaVo
 {

@@ -13,6 +13,13 @@ namespace UnityEngine {
         public static string dataPath => AppDomain.CurrentDomain.BaseDirectory;
     }
 
+    /// <summary>
+    /// Base of the engine's objects; the shared code names it through its Object alias.
+    /// </summary>
+    public class Object
+    {
+    }
+
     public class ScriptableObject
     {
         public string name;
