@@ -9,7 +9,7 @@ namespace GameUpdater
     {
         public bool SupportsRecycling => false;
 
-        public IControl Build(object data)
+        public Control Build(object data)
         {
             // Replaces every "ViewModel" in the full name, namespace included, so
             // GameUpdater.ViewModels.MainWindowViewModel becomes GameUpdater.Views.MainWindowView.

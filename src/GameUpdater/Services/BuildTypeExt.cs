@@ -5,11 +5,11 @@ namespace GameUpdater.Services;
 public static class BuildTypeExt
 {
     /// <summary>
-    /// Windows has no build suffix, macOS uses OpenGL, and any other platform throws.
+    /// Windows and Linux have no build suffix, macOS uses OpenGL, and any other platform throws.
     /// </summary>
     public static BuildType GetAvaibleBuildTypesForPlatform()
     {
-        if(OperatingSystem.IsWindows()) 
+        if(OperatingSystem.IsWindows() || OperatingSystem.IsLinux()) 
             return BuildType.None;
         if (OperatingSystem.IsMacOS()) 
             return BuildType.OpenGL;

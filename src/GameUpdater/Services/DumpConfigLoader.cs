@@ -57,9 +57,9 @@ public class DumpConfigLoader : IConfigLoader
 
     private string GetPlatformSpecificAppData(string file)
     {
-        // On Windows the file stays relative to the working directory. On macOS it is stored under
-        // local application data, and the folder is created if missing.
-        if (OperatingSystem.IsWindows()) return file;
+        // On Windows and Linux the file stays relative to the working directory. On macOS it is
+        // stored under local application data, and the folder is created if missing.
+        if (OperatingSystem.IsWindows() || OperatingSystem.IsLinux()) return file;
         if (OperatingSystem.IsMacOS())
         {
             var appDir = System.IO.Path.Combine(
@@ -75,7 +75,7 @@ public class DumpConfigLoader : IConfigLoader
 
     private string GetPlatformSpecificGamePath()
     {
-        if (OperatingSystem.IsWindows())
+        if (OperatingSystem.IsWindows() || OperatingSystem.IsLinux())
         {
             // A relative path, so it depends on the working directory at launch.
             return "bin";
@@ -90,7 +90,7 @@ public class DumpConfigLoader : IConfigLoader
 
     private string GetPlatformSpecificExecutablePath(string dir, string name)
     {
-        // The Windows result is "bin\alsavo.exe". The macOS result is
+        // The Windows result is "bin\alsavo.exe", the Linux one "bin/alsavo". The macOS result is
         // "/Applications/alsavo-opengl.app/Contents/MacOS/AlsaVo".
         var buildType = BuildTypeExt.GetAvaibleBuildTypesForPlatform().ToStr();
         if (!string.IsNullOrEmpty(buildType))
@@ -99,6 +99,7 @@ public class DumpConfigLoader : IConfigLoader
         }
 
         if (OperatingSystem.IsWindows()) return System.IO.Path.ChangeExtension(System.IO.Path.Combine(dir, name), ".exe");
+        if (OperatingSystem.IsLinux()) return System.IO.Path.Combine(dir, name);
 
         if (OperatingSystem.IsMacOS())
         {

@@ -10,7 +10,7 @@ namespace GameUpdater.Services
 
         public Uninstall()
         {
-            _uninstallProviders = new List<IUninstallProvider> {};
+            _uninstallProviders = new List<IUninstallProvider> { new GameFilesUninstallProvider() };
         }
 
         public void PerformUninstall()
