@@ -43,7 +43,8 @@ namespace GameUpdater.Tests
             port.Stop();
             _listener.Prefixes.Add(prefix);
             _listener.Start();
-            _ = Serve();
+            // On the thread pool, as the window test blocks the UI thread while the launcher checks.
+            _ = Task.Run(Serve);
             UseManifest(prefix + "patches/update.xml");
             Environment.CurrentDirectory = GameFolder;
         }
