@@ -2,7 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia.Input;
 using Avalonia.Headless.XUnit;
 using Avalonia.VisualTree;
 using GameUpdater.Services;
@@ -171,9 +174,39 @@ namespace GameUpdater.Tests
             Assert.Single(controls.OfType<CheckFilesView>());
             Assert.DoesNotContain(controls.OfType<TextBlock>(), text => text.Text?.StartsWith("Not Found") == true);
             Assert.Contains(controls.OfType<TextBlock>(), text => text.Text == "Current version: 0.0.0");
+            Assert.All(controls.OfType<Button>(), button => Assert.True(button.IsEffectivelyEnabled, button.ToString()));
             launcher.ClosePopup();
             window.UpdateLayout();
             Assert.Empty(window.GetVisualDescendants().OfType<CheckFilesView>());
+        }
+
+        [AvaloniaFact]
+        public async Task A_click_on_the_news_link_opens_its_address_in_the_browser()
+        {
+            using var server = new TestUpdateServer();
+            string opened = Path.Combine(server.GameFolder, "opened.txt");
+            string browser = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllText(Path.Combine(browser, "xdg-open"), $"#!/bin/sh\necho \"$1\" > '{opened}'\n");
+            File.SetUnixFileMode(Path.Combine(browser, "xdg-open"), UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", browser + ":" + path);
+            try
+            {
+                var window = new MainWindow { DataContext = new MainWindowViewModel() };
+                window.Show();
+                Button link = window.GetVisualDescendants().OfType<PathInfoView>().Single().GetVisualDescendants().OfType<Button>().Single();
+                Point centre = link.TranslatePoint(new Point(link.Bounds.Width / 2, link.Bounds.Height / 2), window).Value;
+                window.MouseDown(centre, MouseButton.Left);
+                window.MouseUp(centre, MouseButton.Left);
+
+                for (int wait = 0; wait < 100 && !File.Exists(opened); wait++)
+                    await Task.Delay(50);
+                Assert.Equal("https://example.com/\n", File.ReadAllText(opened));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using Avalonia.Controls;
+using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
+using GameUpdater.ViewModels;
 
 namespace GameUpdater.Views;
 
@@ -8,5 +10,10 @@ public class PathInfoView : UserControl
     public PathInfoView()
     {
         AvaloniaXamlLoader.Load(this);
+    }
+
+    private void OpenLink(object sender, RoutedEventArgs e)
+    {
+        ((PathInfoViewModel)DataContext).OpenLink((string)((Button)sender).Tag);
     }
 }
