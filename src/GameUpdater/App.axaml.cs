@@ -20,10 +20,10 @@ namespace GameUpdater
         public override void Initialize()
         {
             // Logged before XAML loading, so the folder settings still appear if loading fails.
-            Log.Info($"GameDirectory:{_configLoader.Read("GameDirectory", "General")}");
-            Log.Info($"TmpDirectory:{_configLoader.Read("TmpDirectory", "General")}");
-            Log.Info($"LocalManifest:{_configLoader.Read("LocalManifest", "General")}");
-            Log.Info($"GameExe:{_configLoader.Read("GameExe", "General")}");
+            Log.Info($"GameDirectory:{_configLoader.Read("GameDirectory")}");
+            Log.Info($"TmpDirectory:{_configLoader.Read("TmpDirectory")}");
+            Log.Info($"LocalManifest:{_configLoader.Read("LocalManifest")}");
+            Log.Info($"GameExe:{_configLoader.Read("GameExe")}");
 
             AvaloniaXamlLoader.Load(this);
 

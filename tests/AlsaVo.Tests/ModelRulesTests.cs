@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using AlsaVo;
 using AlsaVo.Common.Models;
 using AlsaVo.Common.Models.CommonHubShared;
@@ -70,6 +71,7 @@ namespace AlsaVo.Tests
             Assert.True(info.Equals((object)new Info { currentYield = 5000000, freezedYield = 2000000, Decimals = 2 }));
             Assert.False(info.Equals((object)new Info { currentYield = 5000000 }));
             Assert.False(info.Equals("info"));
+            Assert.Single(new HashSet<Info> { info, new Info { currentYield = 5000000, freezedYield = 2000000 } });
         }
 
         [Fact]

@@ -210,12 +210,13 @@ namespace GameUpdater.Tests
         }
 
         [Fact]
-        public void Settings_are_relative_on_Linux_and_only_General_is_known()
+        public void Settings_are_relative_on_Linux_and_General_is_the_default_section()
         {
             IConfigLoader settings = ConfigLoaderHolder.Instance;
             Assert.Equal(("bin", "tmp", "update.xml", "bin/alsavo", ""),
                 (settings.Read("GameDirectory", "General"), settings.Read("TmpDirectory", "General"), settings.Read("LocalManifest", "General"), settings.Read("GameExe", "General"), settings.Read("BuildType", "General")));
-            Assert.Null(settings.Read("GameDirectory"));
+            Assert.Equal("bin", settings.Read("GameDirectory"));
+            Assert.Null(settings.Read("GameDirectory", "Other"));
             Assert.Throws<NotImplementedException>(() => settings.Read("Unknown", "General"));
         }
     }

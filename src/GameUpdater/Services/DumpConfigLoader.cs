@@ -38,9 +38,9 @@ public class DumpConfigLoader : IConfigLoader
 
     public string Read(string key, string section = null)
     {
-        // Only the General section is known. Other sections give null, and unknown keys in General
-        // throw.
-        if (section != "General")
+        // Only the General section is known, and a null section means General. Other sections give
+        // null, and unknown keys in General throw.
+        if (section != null && section != "General")
             return null;
 
         return key switch

@@ -54,7 +54,7 @@ namespace AlsaVo.Common.Models
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(totalYield, currentYield, freezedYield, lockedYield, stakedByKnigth);
         }
     }
 }
