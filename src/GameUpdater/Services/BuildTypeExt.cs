@@ -7,7 +7,7 @@ public static class BuildTypeExt
     /// <summary>
     /// Windows and Linux have no build suffix, macOS uses OpenGL, and any other platform throws.
     /// </summary>
-    public static BuildType GetAvaibleBuildTypesForPlatform()
+    public static BuildType GetAvailableBuildTypeForPlatform()
     {
         if(OperatingSystem.IsWindows() || OperatingSystem.IsLinux()) 
             return BuildType.None;

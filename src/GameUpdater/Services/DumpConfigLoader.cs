@@ -49,7 +49,7 @@ public class DumpConfigLoader : IConfigLoader
             "TmpDirectory" => "tmp",
             "LocalManifest" => GetPlatformSpecificAppData("update.xml"),
             "GameExe" => GetPlatformSpecificExecutablePath(GetPlatformSpecificGamePath(), "alsavo"),
-            "BuildType" => BuildTypeExt.GetAvaibleBuildTypesForPlatform().ToStr(),
+            "BuildType" => BuildTypeExt.GetAvailableBuildTypeForPlatform().ToStr(),
             _ => throw new NotImplementedException()
         };
 
@@ -92,7 +92,7 @@ public class DumpConfigLoader : IConfigLoader
     {
         // The Windows result is "bin\alsavo.exe", the Linux one "bin/alsavo". The macOS result is
         // "/Applications/alsavo-opengl.app/Contents/MacOS/AlsaVo".
-        var buildType = BuildTypeExt.GetAvaibleBuildTypesForPlatform().ToStr();
+        var buildType = BuildTypeExt.GetAvailableBuildTypeForPlatform().ToStr();
         if (!string.IsNullOrEmpty(buildType))
         {
             name += $"-{buildType}";
