@@ -36,7 +36,7 @@ namespace AlsaVo.Common.Models
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone() as User;
+            return MemberwiseClone();
         }
 
     }
