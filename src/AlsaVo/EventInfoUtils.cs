@@ -15,12 +15,10 @@ namespace AlsaVo
             DateTime now = DateTime.UtcNow;
 
             UnityObjectInfo.ObjectInfo.TryGetByType<EventInfoList>(out EventInfoList list);
-            var groups = list.Enabled;
-
-            foreach (EventInfo group in groups)
+            foreach (EventInfo eventInfo in list.Enabled)
             {
-                DateTime startDate = group.StartDate.ToDate();
-                DateTime endDate = startDate.AddDays(group.DaysCount);
+                DateTime startDate = eventInfo.StartDate.ToDate();
+                DateTime endDate = startDate.AddDays(eventInfo.DaysCount);
 
                 // Both ends are inclusive, so at exactly the end time the event still counts as
                 // current.
@@ -29,7 +27,7 @@ namespace AlsaVo
 
                 TimeSpan dif = now - startDate;
 
-                result = group;
+                result = eventInfo;
                 dayNum = (int)dif.TotalDays;
                 return true;
             }
@@ -48,15 +46,13 @@ namespace AlsaVo
             DateTime now = DateTime.UtcNow;
 
             UnityObjectInfo.ObjectInfo.TryGetByType<EventInfoList>(out EventInfoList list);
-            var groups = list.SortedByDate;
-
-            foreach (EventInfo group in groups)
+            foreach (EventInfo eventInfo in list.SortedByDate)
             {
-                DateTime startDate = group.StartDate.ToDate();
+                DateTime startDate = eventInfo.StartDate.ToDate();
 
                 if (startDate >= now)
                 {
-                    result = group;
+                    result = eventInfo;
                     return true;
                 }
             }
